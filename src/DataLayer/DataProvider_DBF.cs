@@ -1,6 +1,5 @@
 using System.Runtime;
 using System.Data.SqlClient;
-using PrinoLio;
 using PRINOLIO.BusinessLayer;
 
 namespace PRINOLIO.DataLayer
