@@ -354,10 +354,7 @@ namespace PRINOLIO
                 }
                 else
                 {
-                    this.Cursor = Cursors.WaitCursor;
-                    MessageBox.Show(TELNOLOR_MDIParent.UnderProcess_Message,
-                    TELNOLOR_MDIParent.Message_Heading, MessageBoxButtons.OK, MessageBoxIcon.Error); 
-                    this.Cursor = Cursors.Default;
+                    DATA_UPDATE();
                 }
             }
             catch (Exception ex)
