@@ -1,12 +1,27 @@
 // Stand-in for the maker's SSTools control library, which can't be had: the project's forms use
 // these controls only as the plain Windows Forms controls they extend.
+using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace SSTools
 {
     public class CBBox : ComboBox { }
 
-    public class DTPicker : DateTimePicker { }
+    public class DTPicker : DateTimePicker
+    {
+        // Date text is read as the Windows control reads it, in any form the culture parses; Mono's
+        // own control accepts only text in its CustomFormat.
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (string.IsNullOrEmpty(value)) base.Text = value;
+                else Value = DateTime.Parse(value, CultureInfo.CurrentCulture);
+            }
+        }
+    }
 
     public class DGView : DataGridView { }
 
