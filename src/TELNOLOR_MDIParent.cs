@@ -37,9 +37,9 @@ namespace PRINOLIO
         public static string SMS_Company_SMS_Mobile1 = "", SMS_Company_SMS_Mobile2 = "", SMS_Company_SMS_Mobile3 = "", SMS_Company_SMS_Mobile4 = "", SMS_Company_SMS_Mobile5 = "";
         public static string SMS_Company_SMS_Name1 = "", SMS_Company_SMS_Name2 = "", SMS_Company_SMS_Name3 = "", SMS_Company_SMS_Name4 = "", SMS_Company_SMS_Name5 = "";
 
-        // The financial year runs from 1 April to 31 March around the running date.
+        // The financial year runs from 1 April to the end of 31 March around the running date.
         public static DateTime SMS_Date_Financial_Starting = new DateTime(DateTime.Today.Month >= 4 ? DateTime.Today.Year : DateTime.Today.Year - 1, 4, 1);
-        public static DateTime SMS_Date_Financial_Ending = SMS_Date_Financial_Starting.AddYears(1).AddDays(-1);
+        public static DateTime SMS_Date_Financial_Ending = SMS_Date_Financial_Starting.AddYears(1).AddSeconds(-1);
 
         public static int SMS_User_Code = 1;
 
