@@ -172,8 +172,8 @@ namespace PRINOLIO
                     {
                         // Values are positional and must follow the grid's column order exactly.
                         // The six empty strings fill columns 10 to 15, which this load leaves
-                        // blank, and the quantity lands in column 16. Rate cells get a trailing
-                        // "%" as text, so any code that parses them back must strip it first.
+                        // blank, and the quantity lands in column 16. Rate cells hold plain numbers,
+                        // as in add mode, since the tax and update code parse them back.
                         dgView1.Rows.Add(new Object[]{
                             RowCount++,
                             dr1["BAR_CODE"].ToString(),
@@ -200,24 +200,23 @@ namespace PRINOLIO
                             Convert.ToDouble(dr1["mri_basic"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit),
                             Convert.ToDouble(dr1["mri_addi"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit),
                             Convert.ToDouble(dr1["mri_disc"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit),
-                            Convert.ToDouble(dr1["mri_netrate"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_4Digit),
 
                             Convert.ToDouble(dr1["mri_taxa"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit),
 
-                            Convert.ToDouble(dr1["mri_rog"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_3Digit) + "%",
-                            Convert.ToDouble(dr1["mri_igr"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_3Digit) + "%",
+                            Convert.ToDouble(dr1["mri_rog"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_3Digit),
+                            Convert.ToDouble(dr1["mri_igr"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_3Digit),
                             Convert.ToDouble(dr1["mri_igv"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit),
 
-                            Convert.ToDouble(dr1["mri_cgr"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_3Digit) + "%",
+                            Convert.ToDouble(dr1["mri_cgr"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_3Digit),
                             Convert.ToDouble(dr1["mri_cgv"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit),
 
-                            Convert.ToDouble(dr1["mri_sgr"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_3Digit) + "%",
+                            Convert.ToDouble(dr1["mri_sgr"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_3Digit),
                             Convert.ToDouble(dr1["mri_sgv"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit),
 
-                            Convert.ToDouble(dr1["mri_ces1r"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_3Digit) + "%",
+                            Convert.ToDouble(dr1["mri_ces1r"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_3Digit),
                             Convert.ToDouble(dr1["mri_ces1v"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit),
 
-                            Convert.ToDouble(dr1["mri_ces2r"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_3Digit) + "%",
+                            Convert.ToDouble(dr1["mri_ces2r"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_3Digit),
                             Convert.ToDouble(dr1["mri_ces2v"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit),
 
                             "",
@@ -237,7 +236,8 @@ namespace PRINOLIO
                             dr1["mri_add_punit"].ToString(),
                             dr1["mri_add_value"].ToString(),
                             dr1["mri_less_punit"].ToString(),
-                            dr1["mri_less_value"].ToString()});
+                            dr1["mri_less_value"].ToString(),
+                            Convert.ToDouble(dr1["mri_netrate"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_4Digit)});
                     }
                     dgView1.AutoResizeRows();
 
