@@ -17,6 +17,9 @@ namespace PRINOLIO.Tests
 
         public static void Use()
         {
+            // Forms must not take over the test runner's synchronization context: the runner's
+            // own continuations would then wait for a message loop that never runs.
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             TELNOLOR_MDIParent.SMS_Software_db_Connection = Connection;
         }
 

@@ -37,6 +37,7 @@ namespace PRINOLIO.Tests
             Db.Exec("INSERT INTO mr_item (mri_type, mri_mr_id, mri_icode, mri_po_id, mri_poi_id, mri_qty) VALUES (1, 7, 1, 1, 1, 30)");
             Db.Exec("INSERT INTO mr_item (mri_type, mri_mr_id, mri_icode, mri_po_id, mri_poi_id, mri_qty) VALUES (1, 7, 1, 1, 3, 20)");
 
+            Ui.Answer();
             parent = new TELNOLOR_MDIParent();
             parent.Show();
             Application.DoEvents();

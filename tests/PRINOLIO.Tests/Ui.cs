@@ -15,25 +15,27 @@ namespace PRINOLIO.Tests
         static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         static Timer timer;
 
+        /// <summary>
+        /// Answers the next dialogs with these results, then any further ones with OK. The timer
+        /// belongs to the calling thread, whose message loop runs it.
+        /// </summary>
         public static void Answer(params DialogResult[] results)
         {
             Messages.Clear();
             Answers.Clear();
             foreach (DialogResult result in results) Answers.Enqueue(result);
-            if (timer == null)
+            if (timer != null) timer.Dispose();
+            timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
             {
-                timer = new Timer { Interval = 50 };
-                timer.Tick += delegate
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                 {
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                    {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                        dialog.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
-                    }
-                };
-                timer.Start();
-            }
+                    FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
+                    dialog.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+                }
+            };
+            timer.Start();
         }
 
         public static object Call(object target, string method, params object[] args)
