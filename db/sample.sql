@@ -1,4 +1,4 @@
--- PRINOLIO store: a small data set for the start command (financial year 1 April 2026 to
+-- The store: a small data set for the start command (financial year 1 April 2026 to
 -- 31 March 2027). Load after schema.sql into a fresh database, with DateStyle MDY or ISO dates
 -- (all dates here are ISO 'yyyy-mm-dd', which both servers read).
 
@@ -9,7 +9,7 @@ INSERT INTO company_info (comp_profile_id, comp_name, comp_address1, comp_state,
     comp_sms_serviceid, comp_sms_apikey, comp_sms_campaignid, comp_sms_routeid, comp_sms_companycode,
     comp_sms_mobileno1, comp_sms_mobileno2, comp_sms_mobileno3, comp_sms_mobileno4, comp_sms_mobileno5,
     comp_sms_mobname1, comp_sms_mobname2, comp_sms_mobname3, comp_sms_mobname4, comp_sms_mobname5)
-VALUES (1, 'Prinolio Industries Pvt. Ltd.', 'A-12, RIICO Industrial Area, Sitapura, Jaipur', 8, 1,
+VALUES (1, 'Sitapura Components Pvt. Ltd.', 'A-12, RIICO Industrial Area, Sitapura, Jaipur', 8, 1,
     '', '', '', '',
     '0', '', '', '', '',
     '', '', '', '', '',
@@ -26,7 +26,7 @@ INSERT INTO state_info (state_code, state_name) VALUES (27, 'Maharashtra');
 
 -- User 1 (the program runs as SMS_User_Code 1).
 INSERT INTO login_info (login_code, login_id, login_pw, login_name, login_mob, login_email_id, login_chk, login_count_time)
-VALUES (1, 'admin', 'admin', 'Administrator', '9800000001', 'store@prinolio.example', '', '0');
+VALUES (1, 'admin', 'admin', 'Administrator', '9800000001', 'store@sitapura.example', '', '0');
 
 -- Account head for the suppliers.
 INSERT INTO ac_head (ah_code, ah_name, ah_bscode, ah_remarks, ah_status, ah_rank)

@@ -1,4 +1,4 @@
--- PRINOLIO store: every table and column the program's SQL names, in types SQL Server and
+-- The store: every table and column the program's SQL names, in types SQL Server and
 -- PostgreSQL both take (INT, VARCHAR(n), NUMERIC(18,3), DATE).
 -- Conventions:
 --   * codes and ids are INT; money, quantities and rates NUMERIC(18,3); dates DATE.
