@@ -1,6 +1,7 @@
 // Stand-in for the maker's SSTools control library, which can't be had: the project's forms use
 // these controls only as the plain Windows Forms controls they extend.
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 
@@ -23,7 +24,28 @@ namespace SSTools
         }
     }
 
-    public class DGView : DataGridView { }
+    public class DGView : DataGridView
+    {
+        // Rows are as tall as the cell font needs, as the Windows grid makes them; Mono keeps its
+        // fixed row height and then draws no text in a row too low for the font.
+        protected override void OnDefaultCellStyleChanged(EventArgs e)
+        {
+            base.OnDefaultCellStyleChanged(e);
+            Fit_Row_Height();
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            Fit_Row_Height();
+        }
+
+        void Fit_Row_Height()
+        {
+            Font font = DefaultCellStyle.Font ?? Font;
+            RowTemplate.Height = Math.Max(RowTemplate.Height, font.Height + 9);
+        }
+    }
 
     // Number entry box.
     public class NTBox : TextBox { }
