@@ -15,7 +15,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 
@@ -400,18 +399,19 @@ namespace Microsoft.Reporting.WinForms
             shown = true;
             Invalidate();
             // The real control renders in the background and raises RenderingComplete later, and
-            // the project subscribes only after calling RefreshReport. So the event is posted to
-            // the message loop, once for any number of refreshes before it runs.
+            // the project subscribes only after calling RefreshReport. So the event is raised from
+            // this thread's message loop, once for any number of refreshes before it runs.
             if (completionPending) return;
             completionPending = true;
-            SendOrPostCallback raise = state =>
+            Timer later = new Timer { Interval = 1 };
+            later.Tick += delegate
             {
+                later.Dispose();
                 completionPending = false;
                 RenderingCompleteEventHandler handler = RenderingComplete;
                 if (handler != null) handler(this, new RenderingCompleteEventArgs());
             };
-            if (SynchronizationContext.Current != null) SynchronizationContext.Current.Post(raise, null);
-            else raise(null);
+            later.Start();
         }
 
         public DialogResult PrintDialog()

@@ -111,7 +111,7 @@ namespace PRINOLIO.Tests
             Ui.Get<TextBox>(form, "ntBox4").Text = "1770.00";
 
             // Print: yes, the print dialog: cancel, add more: no.
-            Ui.Answer(DialogResult.Yes, DialogResult.Cancel, DialogResult.No);
+            Ui.Answer("Print this", DialogResult.Yes, "Print", DialogResult.Cancel, "add more", DialogResult.No);
             Ui.Call(form, "button1_Click", null, EventArgs.Empty);
 
             Assert.DoesNotContain(Ui.Messages, m => m.Contains("Catch") || m.Contains("SORRY"));
@@ -119,7 +119,8 @@ namespace PRINOLIO.Tests
             Assert.Equal(1, header.Rows.Count);
             Assert.Equal(1770m, Convert.ToDecimal(header.Rows[0]["mr_gtotal"]));
             Assert.Equal("2", Db.Scalar("SELECT COUNT(*) FROM mr_item WHERE mri_mr_id = " + header.Rows[0]["mr_id"]).ToString());
-            // The receipt layout got both lines.
+            // The receipt layout got both lines, and went to the print dialog.
+            Assert.Contains("Print", Ui.Messages);
             DataTable printed = (DataTable)Ui.Get<BindingSource>(form, "TELNOLOR_DataTableBindingSource").DataSource;
             Assert.Equal(new[] { "LED Bulb", "Switch" }, printed.Rows.Cast<DataRow>().Select(r => r[1].ToString()));
         }
@@ -130,7 +131,7 @@ namespace PRINOLIO.Tests
             MR_AddMod form = Open("materialReceiptAddToolStripMenuItem");
             Enter_Receipt(form, "", "LED Bulb", "10");
             Ui.Get<TextBox>(form, "ntBox4").Text = "1180.00";
-            Ui.Answer(DialogResult.OK);
+            Ui.Answer();
             Ui.Call(form, "button1_Click", null, EventArgs.Empty);
 
             Assert.Contains(Ui.Messages, m => m.Contains("Purchase bill number not found"));
@@ -145,7 +146,7 @@ namespace PRINOLIO.Tests
             MR_AddMod form = Open("materialReceiptAddToolStripMenuItem");
             Enter_Receipt(form, "BILL-1", "LED Bulb", "10", "Switch", "10");
             Ui.Get<TextBox>(form, "ntBox4").Text = "1770.00";
-            Ui.Answer(DialogResult.No, DialogResult.No);
+            Ui.Answer("Print this", DialogResult.No, "add more", DialogResult.No);
             Ui.Call(form, "button1_Click", null, EventArgs.Empty);
             return Db.Scalar("SELECT mr_id FROM mr_info WHERE mr_no = 42").ToString();
         }
@@ -164,7 +165,7 @@ namespace PRINOLIO.Tests
             // 5 bulbs instead of 10: 500 + 18%, and the switches' 590.
             Validate(form, 0, 16, "5");
             Ui.Get<TextBox>(form, "ntBox4").Text = "1180.00";
-            Ui.Answer(DialogResult.No, DialogResult.No);
+            Ui.Answer("Print this", DialogResult.No, "add more", DialogResult.No);
             Ui.Call(form, "button2_Click", null, EventArgs.Empty);
 
             Assert.DoesNotContain(Ui.Messages, m => m.Contains("Catch") || m.Contains("SORRY"));

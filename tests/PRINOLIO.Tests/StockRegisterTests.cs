@@ -140,7 +140,7 @@ namespace PRINOLIO.Tests
             TELNOLOR_MDIParent.SMS_MReqSlip_RegisterPrn = false;
             BindingSource source = Ui.Get<BindingSource>(form, "TELNOLOR_DataTableBindingSource");
             object before = source.DataSource;
-            Ui.Answer(DialogResult.OK);
+            Ui.Answer();
             Ui.Get<Button>(form, "button1").PerformClick();
 
             Assert.Equal(new[] { TELNOLOR_MDIParent.Authorisation_Message }, Ui.Messages);

@@ -12,28 +12,44 @@ namespace PRINOLIO.Tests
     static class Ui
     {
         public static readonly List<string> Messages = new List<string>();
-        static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        static object[] answers = new object[0];
+        static Form waiting;
         static Timer timer;
 
         /// <summary>
-        /// Answers the next dialogs with these results, then any further ones with OK. The timer
-        /// belongs to the calling thread, whose message loop runs it.
+        /// Answers each dialog with the result given after the first text it contains, any other
+        /// with OK. A dialog is answered once it has stood a whole tick: one opened over it in the
+        /// meantime is answered first. The timer belongs to the calling thread's message loop.
         /// </summary>
-        public static void Answer(params DialogResult[] results)
+        public static void Answer(params object[] textsAndResults)
         {
             Messages.Clear();
-            Answers.Clear();
-            foreach (DialogResult result in results) Answers.Enqueue(result);
+            answers = textsAndResults;
+            waiting = null;
             if (timer != null) timer.Dispose();
             timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (dialog != waiting)
                 {
-                    FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                    dialog.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+                    waiting = dialog;
+                    return;
                 }
+                if (dialog == null) return;
+                FieldInfo field = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                string text = field != null ? (string)field.GetValue(dialog) : dialog.Text;
+                Messages.Add(text);
+                DialogResult result = DialogResult.OK;
+                for (int i = answers.Length - 2; i >= 0; i -= 2)
+                {
+                    if (text.Contains((string)answers[i])) result = (DialogResult)answers[i + 1];
+                }
+                waiting = null;
+                // OK goes through the dialog's own button, which a print dialog needs to print.
+                Button accept = dialog.AcceptButton as Button;
+                if (result == DialogResult.OK && accept != null) accept.PerformClick();
+                else dialog.DialogResult = result;
             };
             timer.Start();
         }
