@@ -27,12 +27,14 @@ namespace PRINOLIO.Tests
             Db.Exec("INSERT INTO item_head (ih_code, ih_name, ih_status) VALUES (1, 'Electrical', '1')");
             Db.Exec("INSERT INTO item_info (ii_code, ii_name, ii_hcode, ii_unit_itm, ii_tariff_code, ii_status) VALUES (1, 'LED Bulb', 1, 1, '8539', '1')");
             Db.Exec("INSERT INTO item_info (ii_code, ii_name, ii_hcode, ii_unit_itm, ii_tariff_code, ii_status) VALUES (2, 'Switch', 1, 1, '8536', '1')");
+            Db.Exec("INSERT INTO item_info (ii_code, ii_name, ii_hcode, ii_unit_itm, ii_status) VALUES (3, 'Fan', 1, 1, '1')");
             Db.Exec("INSERT INTO party_info (pi_code, pi_name, pi_alias, pi_address, pi_pin, pi_state, pi_gstin) VALUES (1, 'Local Supplier', '', 'Jaipur', '302001', 8, '08X')");
             Db.Exec("INSERT INTO po_info (po_id, po_no, po_dt, po_pcode) VALUES (1, 1, '" + fy + "', 1)");
             // Line 1: 100 bulbs ordered, 30 already received; line 3 fully received.
             Db.Exec("INSERT INTO po_item (poi_id, poi_po_id, poi_icode, poi_qty, poi_digit, poi_ucode, poi_lrate, poi_add1, poi_add2, poi_les1, poi_les2, poi_rate, poi_rog, poi_igr, poi_cgr, poi_sgr, poi_ces1r, poi_ces2r, poi_remarks) VALUES (1, 1, 1, 100, 0, 1, 100, 0, 0, 0, 0, 100, 18, 18, 9, 9, 0, 0, '')");
             Db.Exec("INSERT INTO po_item (poi_id, poi_po_id, poi_icode, poi_qty, poi_digit, poi_ucode, poi_lrate, poi_add1, poi_add2, poi_les1, poi_les2, poi_rate, poi_rog, poi_igr, poi_cgr, poi_sgr, poi_ces1r, poi_ces2r, poi_remarks) VALUES (2, 1, 2, 50, 0, 1, 50, 0, 0, 0, 0, 50, 18, 18, 9, 9, 0, 0, '')");
             Db.Exec("INSERT INTO po_item (poi_id, poi_po_id, poi_icode, poi_qty, poi_digit, poi_ucode, poi_lrate, poi_add1, poi_add2, poi_les1, poi_les2, poi_rate, poi_rog, poi_igr, poi_cgr, poi_sgr, poi_ces1r, poi_ces2r, poi_remarks) VALUES (3, 1, 1, 20, 0, 1, 90, 0, 0, 0, 0, 90, 18, 18, 9, 9, 0, 0, '')");
+            Db.Exec("INSERT INTO po_item (poi_id, poi_po_id, poi_icode, poi_qty) VALUES (4, 1, 3, 5)");
             Db.Exec("INSERT INTO mr_info (mr_id, mr_type, mr_no, mr_dt, mr_pcode, mr_nature, mr_gtotal, mr_uid) VALUES (7, 1, 41, '" + fy + "', 1, 1, 0, 1)");
             Db.Exec("INSERT INTO mr_item (mri_type, mri_mr_id, mri_icode, mri_po_id, mri_poi_id, mri_qty) VALUES (1, 7, 1, 1, 1, 30)");
             Db.Exec("INSERT INTO mr_item (mri_type, mri_mr_id, mri_icode, mri_po_id, mri_poi_id, mri_qty) VALUES (1, 7, 1, 1, 3, 20)");
@@ -136,6 +138,20 @@ namespace PRINOLIO.Tests
 
             Assert.Contains(Ui.Messages, m => m.Contains("Purchase bill number not found"));
             Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM mr_info WHERE mr_no = 42").ToString());
+        }
+
+        [Fact]
+        public void An_Item_Without_HSN_Asks_For_It_And_Saves_It_To_The_Item()
+        {
+            MR_AddMod form = Open("materialReceiptAddToolStripMenuItem");
+            Enter_Receipt(form, "BILL-1");
+            Ui.Get<DataGridView>(form, "dgView1").Rows.Add();
+            Validate(form, 0, 2, "Electrical");
+            Ui.Answer("HSN/SAC Code ?", "8414");
+            Validate(form, 0, 4, "Fan");
+
+            Assert.Equal("8414", Ui.Get<DataGridView>(form, "dgView1").Rows[0].Cells[59].Value);
+            Assert.Equal("8414", Db.Scalar("SELECT ii_tariff_code FROM item_info WHERE ii_code = 3"));
         }
 
         /// <summary>

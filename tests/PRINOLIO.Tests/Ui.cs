@@ -17,8 +17,8 @@ namespace PRINOLIO.Tests
         static Timer timer;
 
         /// <summary>
-        /// Answers each dialog with the result given after the first text it contains, any other
-        /// with OK. A dialog is answered once it has stood a whole tick: one opened over it in the
+        /// Answers each dialog with the result (or the text to type) given after the first text it
+        /// contains, any other with OK. A dialog is answered once it has stood a whole tick: one opened over it in the
         /// meantime is answered first. The timer belongs to the calling thread's message loop.
         /// </summary>
         public static void Answer(params object[] textsAndResults)
@@ -40,16 +40,22 @@ namespace PRINOLIO.Tests
                 FieldInfo field = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 string text = field != null ? (string)field.GetValue(dialog) : dialog.Text;
                 Messages.Add(text);
-                DialogResult result = DialogResult.OK;
+                object result = DialogResult.OK;
                 for (int i = answers.Length - 2; i >= 0; i -= 2)
                 {
-                    if (text.Contains((string)answers[i])) result = (DialogResult)answers[i + 1];
+                    if (text.Contains((string)answers[i])) result = answers[i + 1];
+                }
+                // A text answer is typed into the dialog's box and confirmed.
+                if (result is string)
+                {
+                    dialog.Controls.OfType<TextBox>().First().Text = (string)result;
+                    result = DialogResult.OK;
                 }
                 waiting = null;
                 // OK goes through the dialog's own button, which a print dialog needs to print.
                 Button accept = dialog.AcceptButton as Button;
-                if (result == DialogResult.OK && accept != null) accept.PerformClick();
-                else dialog.DialogResult = result;
+                if ((DialogResult)result == DialogResult.OK && accept != null) accept.PerformClick();
+                else dialog.DialogResult = (DialogResult)result;
             };
             timer.Start();
         }
