@@ -40,6 +40,48 @@ namespace SSTools
             Fit_Row_Height();
         }
 
+        protected override void OnCellEnter(DataGridViewCellEventArgs e)
+        {
+            // Mono keeps an edit of the new-record row apart from the grid's rows until it ends, so
+            // handlers can't reach it; a real row is made for it at once, as Windows does on the
+            // first keystroke.
+            if (AllowUserToAddRows && e.RowIndex == NewRowIndex)
+            {
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    if (CurrentCell == null || CurrentCell.RowIndex != NewRowIndex) return;
+                    int column = CurrentCell.ColumnIndex;
+                    Rows.Add();
+                    CurrentCell = Rows[NewRowIndex - 1].Cells[column];
+                });
+            }
+            base.OnCellEnter(e);
+        }
+
+        // The Windows grid stores an edited value before it raises CellValidated; Mono stores it
+        // after, so the handler would read the cell's old value.
+        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell cell = CurrentCell;
+            if (IsCurrentCellInEditMode && cell.ColumnIndex == e.ColumnIndex && cell.RowIndex == e.RowIndex)
+            {
+                // A combo box's edited value is its text, as on Windows.
+                object edited = EditingControl is ComboBox ? EditingControl.Text : cell.EditedFormattedValue;
+                cell.Value = cell.ParseFormattedValue(edited, cell.InheritedStyle, null, null);
+            }
+            base.OnCellValidated(e);
+        }
+
+        // Mono fits rows lower than the font needs; they keep at least the height the font needs.
+        public new void AutoResizeRows()
+        {
+            base.AutoResizeRows();
+            foreach (DataGridViewRow row in Rows)
+            {
+                if (row.Height < RowTemplate.Height) row.Height = RowTemplate.Height;
+            }
+        }
+
         void Fit_Row_Height()
         {
             Font font = DefaultCellStyle.Font ?? Font;
