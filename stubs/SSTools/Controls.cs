@@ -7,7 +7,21 @@ using System.Windows.Forms;
 
 namespace SSTools
 {
-    public class CBBox : ComboBox { }
+    public class CBBox : ComboBox
+    {
+        // Text that names an item selects it, as on Windows; Mono leaves a bound box on its old
+        // selection and shows that item's text.
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                int index = string.IsNullOrEmpty(value) ? -1 : FindStringExact(value);
+                if (index >= 0 && index != SelectedIndex) SelectedIndex = index;
+            }
+        }
+    }
 
     public class DTPicker : DateTimePicker
     {
@@ -65,9 +79,13 @@ namespace SSTools
             DataGridViewCell cell = CurrentCell;
             if (IsCurrentCellInEditMode && cell.ColumnIndex == e.ColumnIndex && cell.RowIndex == e.RowIndex)
             {
-                // A combo box's edited value is its text, as on Windows.
+                // A combo box's edited value is its text, as on Windows. Mono blanks that text
+                // when a handler refills the items, and the cell then keeps its value.
                 object edited = EditingControl is ComboBox ? EditingControl.Text : cell.EditedFormattedValue;
-                cell.Value = cell.ParseFormattedValue(edited, cell.InheritedStyle, null, null);
+                if (!(EditingControl is ComboBox) || EditingControl.Text.Length > 0)
+                {
+                    cell.Value = cell.ParseFormattedValue(edited, cell.InheritedStyle, null, null);
+                }
             }
             base.OnCellValidated(e);
         }
@@ -90,7 +108,20 @@ namespace SSTools
     }
 
     // Number entry box.
-    public class NTBox : TextBox { }
+    public class NTBox : TextBox
+    {
+        // When a Leave handler moves the focus on, Mono hands it back to the box and raises Leave
+        // again; Leave is raised only for a text the box has not yet been left with, so a number
+        // is looked up once.
+        string leftWith;
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (Text == leftWith) return;
+            leftWith = Text;
+            base.OnLeave(e);
+        }
+    }
 
     public class CTBox : TextBox { }
 }
