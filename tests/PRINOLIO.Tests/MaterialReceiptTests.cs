@@ -186,8 +186,9 @@ namespace PRINOLIO.Tests
 
             Assert.DoesNotContain(Ui.Messages, m => m.Contains("Catch") || m.Contains("SORRY"));
             Assert.Equal(1180m, Convert.ToDecimal(Db.Scalar("SELECT mr_gtotal FROM mr_info WHERE mr_id = " + id)));
-            DataTable lines = Db.Table("SELECT mri_iname, mri_qty, mri_cgr, mri_cgv FROM mr_item WHERE mri_mr_id = " + id + " ORDER BY mri_sr");
-            Assert.Equal(new[] { "LED Bulb:5:9:45", "Switch:10:9:45" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0") + ":" + Convert.ToDecimal(r[2]).ToString("0") + ":" + Convert.ToDecimal(r[3]).ToString("0")));
+            // Each line keeps its order and order line: the switches are order 1, line 2.
+            DataTable lines = Db.Table("SELECT mri_iname, mri_qty, mri_cgr, mri_cgv, mri_po_id, mri_poi_id FROM mr_item WHERE mri_mr_id = " + id + " ORDER BY mri_sr");
+            Assert.Equal(new[] { "LED Bulb:5:9:45:1:1", "Switch:10:9:45:1:2" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0") + ":" + Convert.ToDecimal(r[2]).ToString("0") + ":" + Convert.ToDecimal(r[3]).ToString("0") + ":" + r[4] + ":" + r[5]));
         }
 
         [Fact]
