@@ -65,6 +65,8 @@ namespace PRINOLIO
             buttonCancel.DialogResult = DialogResult.Cancel;
 
             label.SetBounds(9, 10, 372, 13);
+            // The label grows to its font's height; a fixed 13 px is too low for Mono to draw.
+            label.AutoSize = true;
             textBox.SetBounds(12, 36, 372, 20);
             buttonOk.SetBounds(228, 72, 75, 23);
             buttonCancel.SetBounds(309, 72, 75, 23);
