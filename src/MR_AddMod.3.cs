@@ -240,6 +240,9 @@ namespace PRINOLIO
                             Convert.ToDouble(dr1["mri_netrate"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_4Digit)});
                     }
                     dgView1.AutoResizeRows();
+                    // The saved supplier has resolved above, so its lines can be edited at once,
+                    // as cbBox1_Leave allows them for a chosen supplier.
+                    dgView1.Enabled = true;
 
                     cbBox1.Focus();
                 }

@@ -90,6 +90,15 @@ namespace SSTools
             base.OnCellValidated(e);
         }
 
+        // Windows begins an edit on entering a cell only while the grid has the focus; Mono begins
+        // one whenever the current cell moves, also while rows are added and before their values
+        // are in, and then shows an empty editor over the first cell of a loaded grid.
+        public override bool BeginEdit(bool selectAll)
+        {
+            if (EditMode == DataGridViewEditMode.EditOnEnter && !ContainsFocus) return false;
+            return base.BeginEdit(selectAll);
+        }
+
         // Mono fits rows lower than the font needs; they keep at least the height the font needs.
         public new void AutoResizeRows()
         {
@@ -110,9 +119,9 @@ namespace SSTools
     // Number entry box.
     public class NTBox : TextBox
     {
-        // When a Leave handler moves the focus on, Mono hands it back to the box and raises Leave
-        // again; Leave is raised only for a text the box has not yet been left with, so a number
-        // is looked up once.
+        // Mono raises Leave again whenever it selects the box anew without the user's doing, as
+        // each time it activates the MDI child or a grid edit ends; Leave is raised only for a
+        // text the box has not yet been left with, so a number is looked up once.
         string leftWith;
 
         protected override void OnLeave(EventArgs e)

@@ -177,6 +177,8 @@ namespace PRINOLIO.Tests
             Ui.Call(form, "ntBox1_Leave", number, EventArgs.Empty);
             Assert.Equal("Local Supplier", Ui.Get<ComboBox>(form, "cbBox1").Text);
             Assert.Equal("1770.00", Ui.Get<TextBox>(form, "ntBox4").Text);
+            // The loaded lines take a click at once, before the supplier box is left.
+            Assert.True(Ui.Get<DataGridView>(form, "dgView1").Enabled);
 
             // 5 bulbs instead of 10: 500 + 18%, and the switches' 590.
             Validate(form, 0, 16, "5");
