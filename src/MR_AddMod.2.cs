@@ -577,12 +577,12 @@ namespace PRINOLIO
             {
                 #region User Perspective
                 col_2.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                col_2.HeaderText = "POi ID";
+                col_2.HeaderText = "PO ID";
                 col_2.Width = 100;
                 col_2.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
                 col_3.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                col_3.HeaderText = "PO ID";
+                col_3.HeaderText = "POi ID";
                 col_3.Width = 100;
                 col_3.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
@@ -716,7 +716,7 @@ namespace PRINOLIO
             col_25.Width = 250;
             col_25.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
-            // The final order is SR. 0, POi ID 1, PO ID 2, PO No 3, PO Date 4, List Rate 5, Add.%
+            // The final order is SR. 0, PO ID 1, POi ID 2, PO No 3, PO Date 4, List Rate 5, Add.%
             // 6, PGI2_Add2 7, Less.% 8, PGI2_Less2 9, Rate 10, qDigit 11, Qty 12, UNIT 13,
             // UnitCode 14, Taxable 15, GST 16, IGST 17, CGST 18, SGST 19, CESS1 20, CESS2 21 and
             // Remark 22.

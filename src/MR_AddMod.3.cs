@@ -181,8 +181,8 @@ namespace PRINOLIO
                             dr1["ITEM_HEAD_CODE"].ToString(),
                             dr1["ITEM_NAME"].ToString(),
                             dr1["mri_icode"].ToString(),
-                            dr1["mri_poi_id"].ToString(),
                             dr1["mri_po_id"].ToString(),
+                            dr1["mri_poi_id"].ToString(),
                             dr1["mri_digit"].ToString(),
                             dr1["PER_BOX"].ToString(),
                             "", "", "", "", "", "",
@@ -541,8 +541,8 @@ namespace PRINOLIO
                         break;
 
                     case 5://"Item Code"
-                    case 6://"poi_id"
-                    case 7://"po_id"
+                    case 6://"po_id"
+                    case 7://"poi_id"
                     case 8://"digit"
                     case 9://"per box"
                     

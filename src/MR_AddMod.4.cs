@@ -475,8 +475,8 @@ namespace PRINOLIO
                         {
                             // The serial number advances only for rows actually listed, so it runs
                             // 1, 2, 3 with no gaps.
-                            this.dgV_Second1.Rows.Add(new Object[]{soid++.ToString(),rdv["poi_id"].ToString(),
-                                             rdv["poi_po_id"].ToString(),
+                            this.dgV_Second1.Rows.Add(new Object[]{soid++.ToString(),rdv["poi_po_id"].ToString(),
+                                             rdv["poi_id"].ToString(),
                                                 rdv["poi_no"].ToString(),
                                               Convert.ToDateTime(rdv["poi_dt"].ToString()).ToString(TELNOLOR_MDIParent.SMS_Company_Date_Format),
                                               Convert.ToDouble(rdv["poi_lrate"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit),

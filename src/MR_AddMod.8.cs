@@ -46,7 +46,7 @@ namespace PRINOLIO
                 item.DO_MRi_ID, item.DO_MRi_MRNo, TELNOLOR_Setting.MMddyyyy(item.DO_MRi_MRDt.ToString()),
                 item.DO_MRi_PCode, item.DO_MRi_NCode, item.DO_MRi_PurBNo,
                 TELNOLOR_Setting.MMddyyyy(item.DO_MRi_PurBDt.ToString()), item.DO_MRi_SRNo, item.DO_MRi_ICode,
-                item.DO_MRi_IName, item.DO_MRi_PO_ID, item.DO_MRi_POi_ID, item.DO_MRi_QDigit, item.DO_MRi_Qty,
+                item.DO_MRi_IName, item.DO_MRi_POi_ID, item.DO_MRi_PO_ID, item.DO_MRi_QDigit, item.DO_MRi_Qty,
                 item.DO_MRi_UCode, item.DO_MRi_LRate, item.DO_MRi_RAdd1, item.DO_MRi_RAdd2, item.DO_MRi_RLes1,
                 item.DO_MRi_RLes2, item.DO_MRi_FRate, item.DO_MRi_BasicValue, item.DO_MRi_Addition,
                 item.DO_MRi_Discount, item.DO_MRi_Net_Rate, item.DO_MRi_Taxable, item.DO_MRi_RoGST,
