@@ -90,14 +90,19 @@ namespace PRINOLIO
                     dtPicker4.Text = DT1.Rows[0]["mr_einv_dt"].ToString();
 
                     label3.Text = DT1.Rows[0]["mr_pcode"].ToString();
-                    // Adds the saved party name as an item so the box can show it without the full
-                    // supplier list, which is loaded when the box is entered.
+                    // Shows the saved party name as the box's only item, without the full supplier
+                    // list, which is bound when the box is entered; so the binding and any earlier
+                    // record's name go first.
+                    cbBox1.DataSource = null;
+                    cbBox1.Items.Clear();
                     cbBox1.Items.Add(DT1.Rows[0]["PARTY_NAME"].ToString());
                     cbBox1.SelectedIndex = 0;
 
                     ntBox4.Text = Convert.ToDouble(DT1.Rows[0]["mr_gtotal"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
 
                     label18.Text = DT1.Rows[0]["mr_nature"].ToString();
+                    // The same for the nature, whose full list is loaded when the box is entered.
+                    cbBox2.Items.Clear();
                     cbBox2.Items.Add(DT1.Rows[0]["NATURE_NAME"].ToString());
                     cbBox2.SelectedIndex = 0;
 

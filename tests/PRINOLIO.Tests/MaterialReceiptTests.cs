@@ -180,6 +180,16 @@ namespace PRINOLIO.Tests
             // The loaded lines take a click at once, before the supplier box is left.
             Assert.True(Ui.Get<DataGridView>(form, "dgView1").Enabled);
 
+            // Loaded again after the supplier and nature boxes were entered (the supplier list
+            // bound, the natures listed with one before the saved one), it shows its own.
+            Db.Exec("INSERT INTO nature_info (nature_code, nature_name, nature_status) VALUES (2, 'Assembly', '1')");
+            Ui.Call(form, "cbBox1_Enter", null, EventArgs.Empty);
+            Ui.Call(form, "cbBox2_Enter", null, EventArgs.Empty);
+            Ui.Call(form, "ntBox1_Leave", number, EventArgs.Empty);
+            Assert.DoesNotContain(Ui.Messages, m => m.Contains("Catch"));
+            Assert.Equal("Local Supplier", Ui.Get<ComboBox>(form, "cbBox1").Text);
+            Assert.Equal("Purchase", Ui.Get<ComboBox>(form, "cbBox2").Text);
+
             // 5 bulbs instead of 10: 500 + 18%, and the switches' 590.
             Validate(form, 0, 16, "5");
             Ui.Get<TextBox>(form, "ntBox4").Text = "1180.00";
