@@ -135,15 +135,14 @@ namespace PRINOLIO
                         try
                         {
                             // Quantity is reformatted with the digit count held in column 8. If
-                            // conversion fails, quantity, taxable, tax and net columns are set to
-                            // "0".
+                            // conversion fails, quantity is set to "0"; the taxable, tax and net
+                            // columns keep their old values until the code below has taken them
+                            // out of the totals, and then follow from the zero quantity.
                             dgView1.CurrentRow.Cells[16].Value = TELNOLOR_Setting.ItemQuantity_Convert_With_Digit(Convert.ToDouble(dgView1.CurrentRow.Cells[16].Value.ToString()), Convert.ToInt32(dgView1.CurrentRow.Cells[8].Value));
                         }
                         catch
                         {
-                            dgView1.CurrentRow.Cells[16].Value = dgView1.CurrentRow.Cells[28].Value = dgView1.CurrentRow.Cells[31].Value =
-                                dgView1.CurrentRow.Cells[33].Value = dgView1.CurrentRow.Cells[35].Value = dgView1.CurrentRow.Cells[37].Value =
-                                    dgView1.CurrentRow.Cells[39].Value = dgView1.CurrentRow.Cells[41].Value = "0";
+                            dgView1.CurrentRow.Cells[16].Value = "0";
                         }
 
                         try

@@ -190,6 +190,10 @@ namespace PRINOLIO.Tests
             Assert.Equal("Local Supplier", Ui.Get<ComboBox>(form, "cbBox1").Text);
             Assert.Equal("Purchase", Ui.Get<ComboBox>(form, "cbBox2").Text);
 
+            // A cleared quantity takes its line's amount and tax out of the totals.
+            Validate(form, 0, 16, "");
+            Assert.Equal("590.00", Ui.Get<Label>(form, "label17").Text);
+
             // 5 bulbs instead of 10: 500 + 18%, and the switches' 590.
             Validate(form, 0, 16, "5");
             Ui.Get<TextBox>(form, "ntBox4").Text = "1180.00";
