@@ -353,7 +353,8 @@ namespace PRINOLIO
                     dgView1.Rows.Add("");
                     dgView1.Rows.Add("", "Grand Total", "", "", "", "", "", "", gg.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit), sa.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit), sq.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit), qq.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit), dn.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit));
                 }
-                else
+                // A head or range with no items leaves the details register empty.
+                else if (DS.Tables[0].Rows.Count > 0)
                 {
                     string opq = "", recq = "", issq = "", clqty = "", IHNAME2 = DS.Tables[0].Rows[0]["ih_name"].ToString();
 

@@ -113,6 +113,16 @@ namespace PRINOLIO.Tests
 
             Assert.Equal("|Hardware", Grid()[0]);
             Assert.DoesNotContain(Grid(), row => row.Contains("Electrical") || row.Contains("ELECTRICAL"));
+
+            // A head without items gives an empty register, not an error.
+            Db.Exec("INSERT INTO item_head (ih_code, ih_name, ih_status) VALUES (3, 'Paint', '1')");
+            Ui.Call(form, "cbBox1_Enter", head, EventArgs.Empty);
+            head.SelectedIndex = head.Items.IndexOf("Paint");
+            Ui.Call(form, "cbBox1_Leave", head, EventArgs.Empty);
+            Ui.Get<Button>(form, "btn_sub").PerformClick();
+
+            Assert.Empty(Ui.Messages);
+            Assert.Empty(Grid());
         }
 
         [Fact]
