@@ -394,8 +394,8 @@ namespace PRINOLIO
         private void dgView1_MouseClick(object sender, MouseEventArgs e)
         {
             // Column 15 acts as a button and opens the pending list only once an item code is
-            // present.
-            if (dgView1.CurrentCell.ColumnIndex == 15 && dgView1.Rows[dgView1.CurrentRow.Index].Cells[5].Value.ToString().Length > 0)
+            // present. A new row's code cell is still null, and reads as empty.
+            if (dgView1.CurrentCell.ColumnIndex == 15 && Convert.ToString(dgView1.Rows[dgView1.CurrentRow.Index].Cells[5].Value).Length > 0)
             {
                 Pending_Stock_Chart_From_PurchaseOrder();
             }

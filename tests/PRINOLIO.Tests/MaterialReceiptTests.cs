@@ -110,6 +110,13 @@ namespace PRINOLIO.Tests
             Assert.Equal(new[] { "1:70", "1:50" }, listed);
             // 10 x 100 + 18% and 10 x 50 + 18%.
             Assert.Equal("1770.00", Ui.Get<Label>(form, "label17").Text);
+
+            // A click on the stock button of the new, still empty row lists nothing.
+            DataGridView grid = Ui.Get<DataGridView>(form, "dgView1");
+            grid.CurrentCell = grid.Rows[2].Cells[15];
+            Ui.Call(form, "dgView1_MouseClick", grid, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.False(Ui.Get<DataGridView>(form, "dgV_Second1").Visible);
+
             Ui.Get<TextBox>(form, "ntBox4").Text = "1770.00";
 
             // Print: yes, the print dialog: cancel, add more: no.
