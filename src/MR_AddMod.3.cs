@@ -76,6 +76,8 @@ namespace PRINOLIO
                     ntBox1.Text = DT1.Rows[0]["mr_no"].ToString();
 
                     dtPicker1.Text = DT1.Rows[0]["mr_dt"].ToString();
+                    // The other dates may reach the loaded entry date, not one left in the box before.
+                    dtPicker1_Leave(null, null);
 
                     ctBox10.Text = DT1.Rows[0]["mr_pno"].ToString();
 
@@ -277,6 +279,8 @@ namespace PRINOLIO
                 // Kept because setting DataSource replaces the list and its selection, which would
                 // lose the current text.
                 string A1 = cbBox1.Text;
+                // An earlier entry bound the list, and a bound list can't be cleared.
+                cbBox1.DataSource = null;
                 cbBox1.Items.Clear();
 
                 // The supplier choices depend on the entry date, so changing dtPicker1 and
