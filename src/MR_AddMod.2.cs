@@ -389,7 +389,7 @@ namespace PRINOLIO
 
             DataGridViewTextBoxColumn col11_1_6 = new DataGridViewTextBoxColumn();
             col11_1_6.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            col11_1_6.HeaderText = "R/o CGST";
+            col11_1_6.HeaderText = "R/o SGST";
             col11_1_6.ReadOnly = true;
             col11_1_6.Visible = false;
             col11_1_6.Width = 125;
@@ -397,7 +397,7 @@ namespace PRINOLIO
 
             DataGridViewTextBoxColumn col11_1_7 = new DataGridViewTextBoxColumn();
             col11_1_7.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            col11_1_7.HeaderText = "CGST Amt";
+            col11_1_7.HeaderText = "SGST Amt";
             col11_1_7.ReadOnly = true;
             col11_1_7.Width = 125;
             col11_1_7.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;

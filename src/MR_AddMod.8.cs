@@ -244,7 +244,7 @@ namespace PRINOLIO
                                 this.Close();
                             }
                         }
-                        else if (TELNOLOR_MDIParent.SMS_PO_PRN)
+                        else if (TELNOLOR_MDIParent.SMS_MR_PRN)
                         {
                             if (MessageBox.Show("Your " + savedCount.ToString() + " records have been successfully UPDATE...! \nDo you want to Print this MRN / GRN ?", TELNOLOR_MDIParent.Message_Heading, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
