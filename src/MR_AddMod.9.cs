@@ -148,13 +148,13 @@ namespace PRINOLIO
         {
             try
             {
+                // The handler removes itself first, so that the next print does not add a second
+                // subscription and open the dialog twice, even when this print fails.
+                reportViewer1.RenderingComplete -= PrintMyReport_Landscape;
                 reportViewer1.PrintDialog();
                 reportViewer1.Clear();
                 // This runs after the dialog closes, once the report is no longer needed.
                 reportViewer1.LocalReport.ReleaseSandboxAppDomain();
-                // The handler removes itself so that the next print does not add a second
-                // subscription and open the dialog twice.
-                reportViewer1.RenderingComplete -= PrintMyReport_Landscape;
             }
             catch
             {

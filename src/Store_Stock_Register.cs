@@ -688,8 +688,8 @@ namespace PRINOLIO
             try
             {
                 RV.RefreshReport();
-                // The handler fires when rendering completes and detaches itself, so each print
-                // opens at most one dialog.
+                // The handler fires when rendering completes and detaches itself first, so each
+                // print opens at most one dialog, even when it fails.
                 RV.RenderingComplete += new RenderingCompleteEventHandler(PrintMyReport_Landscape);
             }
             catch
@@ -700,12 +700,12 @@ namespace PRINOLIO
         {
             try
             {
+                reportViewer1.RenderingComplete -= PrintMyReport_Landscape;
                 reportViewer1.PrintDialog();
                 reportViewer1.Clear();
                 // After printing, the report is cleared and its sandbox released. A later print or
                 // preview rebuilds it from the grid.
                 reportViewer1.LocalReport.ReleaseSandboxAppDomain();
-                reportViewer1.RenderingComplete -= PrintMyReport_Landscape;
             }
             catch
             {
