@@ -25,28 +25,34 @@ namespace PRINOLIO.DataLayer
         public static void MyQuery_ExecuteNonQuery(string QUERY)
         {
             DBConnection connection = new DBConnection();
-            SqlConnection connection2 = connection.MSSQL_Connection();
-            SqlCommand command = new SqlCommand(QUERY, connection2);
-            connection2.Open();
-            command.ExecuteNonQuery();
-            connection2.Close();
+            // Disposed also when the statement throws, so the pooled connection goes back.
+            using (SqlConnection connection2 = connection.MSSQL_Connection())
+            {
+                SqlCommand command = new SqlCommand(QUERY, connection2);
+                connection2.Open();
+                command.ExecuteNonQuery();
+                connection2.Close();
+            }
         }
 
         public static void MyQuery_ExecuteNonQuery(string QUERY, params object[] VALUES)
         {
             DBConnection connection = new DBConnection();
-            SqlConnection connection2 = connection.MSSQL_Connection();
-            SqlCommand command = new SqlCommand(QUERY, connection2);
-            for (int i = 0; i < VALUES.Length; i++)
+            // Disposed also when the statement throws, so the pooled connection goes back.
+            using (SqlConnection connection2 = connection.MSSQL_Connection())
             {
-                // Every value goes to the server as text and SQL Server converts it to the
-                // column's type. A null value becomes an empty string, so a null field never
-                // writes SQL NULL.
-                command.Parameters.AddWithValue("@p" + i, Convert.ToString(VALUES[i]) ?? string.Empty);
+                SqlCommand command = new SqlCommand(QUERY, connection2);
+                for (int i = 0; i < VALUES.Length; i++)
+                {
+                    // Every value goes to the server as text and SQL Server converts it to the
+                    // column's type. A null value becomes an empty string, so a null field never
+                    // writes SQL NULL.
+                    command.Parameters.AddWithValue("@p" + i, Convert.ToString(VALUES[i]) ?? string.Empty);
+                }
+                connection2.Open();
+                command.ExecuteNonQuery();
+                connection2.Close();
             }
-            connection2.Open();
-            command.ExecuteNonQuery();
-            connection2.Close();
         }
 
         public static void Update_Accounts_Head_Info(DataObject OBJ)
