@@ -152,9 +152,9 @@ namespace PRINOLIO
                             catch { VarDO.DO_MRi_Net_Rate = "0"; }
 
                             VarDO.StringQueries1.Add("INSERT INTO mr_item ( mri_type, mri_mr_no, mri_mr_dt, mri_pcode, mri_ncode, mri_bill_no,  mri_bill_dt, mri_sr, mri_icode, mri_iname, mri_poi_id, mri_po_id, mri_digit, mri_qty, mri_ucode,  mri_lrate, mri_add1, mri_add2, mri_less1, mri_less2, mri_rate, mri_basic, mri_addi, mri_disc, mri_netrate,  mri_taxa, mri_rog, mri_igr, mri_igv, mri_cgr, mri_cgv, mri_sgr, mri_sgv, mri_ces1r, mri_ces1v,  mri_ces2r, mri_ces2v, mri_total, mri_remarks, mri_tcsc_punit, mri_tcsc_value, mri_tcsh_punit,  mri_tcsh_value, mri_fre_punit, mri_fre_value, mri_lab_punit, mri_lab_value, mri_add_punit,  mri_add_value, mri_less_punit, mri_less_value, mri_new_dt, mri_mod_dt, mri_uid, mri_mr_id)  VALUES ('1', '"
-                                + VarDO.DO_MRi_MRNo.Replace("'", "''") + "', '" + TELNOLOR_Setting.MMddyyyy(VarDO.DO_MRi_MRDt.ToString()) + "', '"
+                                + VarDO.DO_MRi_MRNo.Replace("'", "''") + "', '" + TELNOLOR_Setting.MMddyyyy(VarDO.DO_MRi_MRDt) + "', '"
                                 + VarDO.DO_MRi_PCode.Replace("'", "''") + "', '" + VarDO.DO_MRi_NCode.Replace("'", "''") + "', '" + VarDO.DO_MRi_PurBNo.Replace("'", "''") + "', '"
-                                + TELNOLOR_Setting.MMddyyyy(VarDO.DO_MRi_PurBDt.ToString()) + "', '" + VarDO.DO_MRi_SRNo.Replace("'", "''") + "', '"
+                                + TELNOLOR_Setting.MMddyyyy(VarDO.DO_MRi_PurBDt) + "', '" + VarDO.DO_MRi_SRNo.Replace("'", "''") + "', '"
                                 + VarDO.DO_MRi_ICode.Replace("'", "''") + "', '" + VarDO.DO_MRi_IName.Replace("'", "''") + "', '" + VarDO.DO_MRi_POi_ID.Replace("'", "''") + "', '"
                                 + VarDO.DO_MRi_PO_ID.Replace("'", "''") + "', '" + VarDO.DO_MRi_QDigit.Replace("'", "''") + "', '" + VarDO.DO_MRi_Qty.Replace("'", "''") + "', '"
                                 + VarDO.DO_MRi_UCode.Replace("'", "''") + "', '" + VarDO.DO_MRi_LRate + "', '" + VarDO.DO_MRi_RAdd1 + "', '"
@@ -241,32 +241,32 @@ namespace PRINOLIO
             SET_BasicValue_TO_TaxableValue_WITH_ItemWise(Convert.ToDouble(ntBox8.Text), 27, 25);
             Int32 Vc_Cnt = 1;
             double Vr_Tot_Qty = 0;
-            double Vr_Tot_Basic = 0;
+            double Vr_Tot_Taxable = 0;
             double Vr_Tot_iGSTv = 0;
             double Vr_Tot_cGSTv = 0;
             double Vr_Tot_sGSTv = 0;
             double Vr_Tot_CESS1v = 0;
             double Vr_Tot_CESS2v = 0;
             double Vr_Tot_Netvalue = 0;
-            double tmpDouble = 0;
-            double tmpDouble2 = 0;
+            double tmpQuantity = 0;
+            double tmpNetValue = 0;
 
             foreach (DataGridViewRow dgRow in dgView1.Rows)
             {
-                tmpDouble = 0;
-                tmpDouble2 = 0;
-                try { tmpDouble = Convert.ToDouble(dgRow.Cells[16].Value.ToString()); } catch { }
-                try { tmpDouble2 = Convert.ToDouble(dgRow.Cells[41].Value.ToString()); } catch { }
+                tmpQuantity = 0;
+                tmpNetValue = 0;
+                try { tmpQuantity = Convert.ToDouble(dgRow.Cells[16].Value.ToString()); } catch { }
+                try { tmpNetValue = Convert.ToDouble(dgRow.Cells[41].Value.ToString()); } catch { }
 
                 try
                 {
                     if (Convert.ToInt32(dgRow.Cells[5].Value.ToString()) > 0
-                        && tmpDouble > 0
-                        && tmpDouble2 > 0)
+                        && tmpQuantity > 0
+                        && tmpNetValue > 0)
                     {
                         dgRow.Cells[0].Value = Vc_Cnt++.ToString();
                         try { Vr_Tot_Qty = Vr_Tot_Qty + Convert.ToDouble(dgRow.Cells[16].Value.ToString()); } catch { }
-                        try { Vr_Tot_Basic = Vr_Tot_Basic + Convert.ToDouble(dgRow.Cells[28].Value.ToString()); } catch { }
+                        try { Vr_Tot_Taxable = Vr_Tot_Taxable + Convert.ToDouble(dgRow.Cells[28].Value.ToString()); } catch { }
                         try { Vr_Tot_iGSTv = Vr_Tot_iGSTv + Convert.ToDouble(dgRow.Cells[31].Value.ToString()); } catch { }
                         try { Vr_Tot_cGSTv = Vr_Tot_cGSTv + Convert.ToDouble(dgRow.Cells[33].Value.ToString()); } catch { }
                         try { Vr_Tot_sGSTv = Vr_Tot_sGSTv + Convert.ToDouble(dgRow.Cells[35].Value.ToString()); } catch { }
@@ -280,21 +280,21 @@ namespace PRINOLIO
                 catch { }
             }
 
-            double Vr_Tot_GST1 = 0.00, Vr_Tot_GST2 = 0.00, Vr_Tot_GST3 = 0.00;
-            Vr_Tot_GST1 = Vr_Tot_Basic + Vr_Tot_cGSTv + Vr_Tot_sGSTv + Vr_Tot_iGSTv + Vr_Tot_CESS1v + Vr_Tot_CESS2v;
+            double Vr_Tot_Invoice = 0.00, Vr_Tot_GrandTotal = 0.00, Vr_Tot_CoinAdj = 0.00;
+            Vr_Tot_Invoice = Vr_Tot_Taxable + Vr_Tot_cGSTv + Vr_Tot_sGSTv + Vr_Tot_iGSTv + Vr_Tot_CESS1v + Vr_Tot_CESS2v;
 
-            label25.Text = Vr_Tot_Basic.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
+            label25.Text = Vr_Tot_Taxable.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
             label31.Text = Vr_Tot_iGSTv.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
             label27.Text = Vr_Tot_cGSTv.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
             label29.Text = Vr_Tot_sGSTv.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
             label33.Text = Vr_Tot_CESS1v.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
             label35.Text = Vr_Tot_CESS2v.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
 
-            Vr_Tot_GST2 = Vr_Tot_GST1 + Convert.ToDouble(ntBox10.Text) + Convert.ToDouble(ntBox12.Text);
-            Vr_Tot_GST3 = Math.Round((Math.Round(Vr_Tot_GST2, 0, MidpointRounding.AwayFromZero) - Vr_Tot_GST2), TELNOLOR_MDIParent.SMS_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero);
-            Vr_Tot_GST2 = Vr_Tot_GST2 + Vr_Tot_GST3;
-            label19.Text = Vr_Tot_GST3.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
-            label17.Text = Vr_Tot_GST2.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
+            Vr_Tot_GrandTotal = Vr_Tot_Invoice + Convert.ToDouble(ntBox10.Text) + Convert.ToDouble(ntBox12.Text);
+            Vr_Tot_CoinAdj = Math.Round((Math.Round(Vr_Tot_GrandTotal, 0, MidpointRounding.AwayFromZero) - Vr_Tot_GrandTotal), TELNOLOR_MDIParent.SMS_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero);
+            Vr_Tot_GrandTotal = Vr_Tot_GrandTotal + Vr_Tot_CoinAdj;
+            label19.Text = Vr_Tot_CoinAdj.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
+            label17.Text = Vr_Tot_GrandTotal.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
             SET_ItemWise_PerUnitValue(Convert.ToDouble(ntBox10.Text), 46, 47, 41);
             SET_ItemWise_PerUnitValue(Convert.ToDouble(ntBox12.Text), 48, 49, 41);
 

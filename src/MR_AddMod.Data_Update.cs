@@ -43,9 +43,9 @@ namespace PRINOLIO
         {
             object[] values = new object[]
             {
-                item.DO_MRi_ID, item.DO_MRi_MRNo, TELNOLOR_Setting.MMddyyyy(item.DO_MRi_MRDt.ToString()),
+                item.DO_MRi_ID, item.DO_MRi_MRNo, TELNOLOR_Setting.MMddyyyy(item.DO_MRi_MRDt),
                 item.DO_MRi_PCode, item.DO_MRi_NCode, item.DO_MRi_PurBNo,
-                TELNOLOR_Setting.MMddyyyy(item.DO_MRi_PurBDt.ToString()), item.DO_MRi_SRNo, item.DO_MRi_ICode,
+                TELNOLOR_Setting.MMddyyyy(item.DO_MRi_PurBDt), item.DO_MRi_SRNo, item.DO_MRi_ICode,
                 item.DO_MRi_IName, item.DO_MRi_POi_ID, item.DO_MRi_PO_ID, item.DO_MRi_QDigit, item.DO_MRi_Qty,
                 item.DO_MRi_UCode, item.DO_MRi_LRate, item.DO_MRi_RAdd1, item.DO_MRi_RAdd2, item.DO_MRi_RLes1,
                 item.DO_MRi_RLes2, item.DO_MRi_FRate, item.DO_MRi_BasicValue, item.DO_MRi_Addition,
@@ -158,8 +158,8 @@ namespace PRINOLIO
                         if (Convert.ToInt32(row.Cells[5].Value.ToString()) > 0
                             && Convert.ToInt32(row.Cells[6].Value.ToString()) > 0
                             && Convert.ToInt32(row.Cells[7].Value.ToString()) > 0
-                            && Convert.ToDouble(row.Cells[16].Value.ToString()) > 0d
-                            && Convert.ToDouble(row.Cells[41].Value.ToString()) > 0d)
+                            && Convert.ToDouble(row.Cells[16].Value.ToString()) > 0
+                            && Convert.ToDouble(row.Cells[41].Value.ToString()) > 0)
                         {
                             dataObject.DO_MRi_ID = this.label2.Text;
                             dataObject.DO_MRi_MRNo = this.ntBox1.Text;
@@ -373,7 +373,7 @@ namespace PRINOLIO
             {
                 this.ntBox7.Text = "0.00";
             }
-            this.SET_BasicValue_TO_TaxableValue_WITH_ItemWise(Convert.ToDouble(this.ntBox7.Text), 0x1a, 0x19);
+            this.SET_BasicValue_TO_TaxableValue_WITH_ItemWise(Convert.ToDouble(this.ntBox7.Text), 26, 25);
         }
 
         private void ntBox8_Leave(object sender, EventArgs e)
@@ -386,7 +386,7 @@ namespace PRINOLIO
             {
                 this.ntBox8.Text = "0.00";
             }
-            this.SET_BasicValue_TO_TaxableValue_WITH_ItemWise(Convert.ToDouble(this.ntBox8.Text), 0x1b, 0x19);
+            this.SET_BasicValue_TO_TaxableValue_WITH_ItemWise(Convert.ToDouble(this.ntBox8.Text), 27, 25);
         }
 
         private void ntBox9_Leave(object sender, EventArgs e)
