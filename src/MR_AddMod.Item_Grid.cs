@@ -69,16 +69,16 @@ namespace PRINOLIO
                                     // column 59 blank.
                                     if (TELNOLOR_Setting.InputBoxSV("HSN/SAC Code ?", "For : " + dgView1.CurrentRow.Cells[4].Value.ToString(), ref Ok_Text) == DialogResult.OK)
                                     {
-                                        if (Ok_Text.ToString().Length > 0)
+                                        if (Ok_Text.Length > 0)
                                         {
-                                            DO.DO_ItemInfo_HSN_Code = Ok_Text.ToString();
+                                            DO.DO_ItemInfo_HSN_Code = Ok_Text;
                                             DO.DO_ItemInfo_Code = dgView1.Rows[dgView1.CurrentRow.Index].Cells[5].Value.ToString();
 
                                             DataLayer.DataProvider_Update.Update_HSN_SAC_Code_With_ItemCode_For_ItemProfile(DO);
 
                                             MessageBox.Show("HSN/SAC Code update successfully.", TELNOLOR_MDIParent.Message_Heading, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
-                                            dgView1.Rows[dgView1.CurrentRow.Index].Cells[59].Value = Ok_Text.ToString();
+                                            dgView1.Rows[dgView1.CurrentRow.Index].Cells[59].Value = Ok_Text;
                                         }
                                     }
                                 }
@@ -339,8 +339,6 @@ namespace PRINOLIO
         /// </summary>
         private void dgView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            PRINOLIO.BusinessLayer.DataObject DO = new PRINOLIO.BusinessLayer.DataObject();
-
             try
             {
                 switch (dgView1.CurrentCell.ColumnIndex)
@@ -444,8 +442,8 @@ namespace PRINOLIO
             if (dsv.Tables[0].Rows.Count > 0)
             {
                 int soid = 1;
-                double DB1 = 0;
-                double DB2 = 0;
+                double MR_Qty = 0;
+                double PO_Qty = 0;
                 // The wait cursor is set only when rows came back; it is reset below in either
                 // case.
                 this.Cursor = Cursors.WaitCursor;
@@ -458,19 +456,19 @@ namespace PRINOLIO
                         {
                             // A missing or non-numeric balance counts as zero, so the whole
                             // ordered quantity is listed.
-                            DB1 = Convert.ToDouble(rdv["BALANCE_MR_QTY"].ToString());
+                            MR_Qty = Convert.ToDouble(rdv["BALANCE_MR_QTY"].ToString());
                         }
                         catch
                         {
-                            DB1 = 0;
+                            MR_Qty = 0;
                         }
 
-                        DB2 = Convert.ToDouble(rdv["poi_qty"].ToString());
+                        PO_Qty = Convert.ToDouble(rdv["poi_qty"].ToString());
 
                         // Only lines with quantity left are shown. For example, poi_qty 100 and
                         // BALANCE_MR_QTY 40 lists 60, formatted to poi_digit places. A row that
                         // fails any conversion is skipped and not counted.
-                        if (DB2 - DB1 > 0)
+                        if (PO_Qty - MR_Qty > 0)
                         {
                             // The serial number advances only for rows actually listed, so it runs
                             // 1, 2, 3 with no gaps.
@@ -485,7 +483,7 @@ namespace PRINOLIO
                                               Convert.ToDouble(rdv["poi_les2"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit),
                                               Convert.ToDouble(rdv["poi_rate"].ToString()).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit),
                                               rdv["poi_digit"].ToString(),
-                                              TELNOLOR_Setting.ItemQuantity_Convert_With_Digit(DB2 - DB1,Convert.ToInt32(rdv["poi_digit"].ToString())),
+                                              TELNOLOR_Setting.ItemQuantity_Convert_With_Digit(PO_Qty - MR_Qty,Convert.ToInt32(rdv["poi_digit"].ToString())),
                                               rdv["ITEM_UNIT"].ToString(),
                                               rdv["poi_ucode"].ToString(),
 

@@ -13,7 +13,6 @@ namespace PRINOLIO
         /// </summary>
         void Get_Stock_From_PO()
         {
-            string _custombjname;
             // A line is taken only when both source cells 1 and 2 are above zero. Otherwise the
             // else branch blanks the row, so no stale values from an earlier pick stay behind.
             if (Convert.ToInt32(dgV_Second1.Rows[dgV_Second1.CurrentRow.Index].Cells[1].Value) > 0 && Convert.ToInt32(dgV_Second1.Rows[dgV_Second1.CurrentRow.Index].Cells[2].Value) > 0)
@@ -43,7 +42,7 @@ namespace PRINOLIO
             }
             else
             {
-                dgView1.Rows[dgView1.CurrentRow.Index].Cells[6].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[7].Value = _custombjname = "";
+                dgView1.Rows[dgView1.CurrentRow.Index].Cells[6].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[7].Value = "";
                 // Every cell the if branch fills is reset here, with 6 and 7 blanked and the rest
                 // set to "0.00".
                 dgView1.Rows[dgView1.CurrentRow.Index].Cells[19].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[20].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[21].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[22].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[23].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[24].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[8].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[16].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[17].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[18].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[29].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[30].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[32].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[34].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[36].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[38].Value = dgView1.Rows[dgView1.CurrentRow.Index].Cells[42].Value = "0.00";
@@ -73,7 +72,7 @@ namespace PRINOLIO
             double _tempmulAMT = 0.0;
 
             int _rowscnt = 0;
-            double _fmk = 0.0;
+            double _onAmt = 0.0;
 
             double _termsamt = 0.0;
 
@@ -91,13 +90,13 @@ namespace PRINOLIO
                 }
                 try
                 {
-                    _fmk = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
+                    _onAmt = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
                 }
                 catch
                 {
-                    _fmk = 0.0;
+                    _onAmt = 0.0;
                 }
-                if (_itemId > 0 && _fmk > 0.0)
+                if (_itemId > 0 && _onAmt > 0.0)
                 {
                     _termsamt += Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
                     _rowscnt++;
@@ -135,17 +134,17 @@ namespace PRINOLIO
                             }
                             try
                             {
-                                _fmk = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
+                                _onAmt = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
                             }
                             catch
                             {
-                                _fmk = 0.0;
+                                _onAmt = 0.0;
                             }
-                            if (_itemId > 0 && _fmk > 0.0)
+                            if (_itemId > 0 && _onAmt > 0.0)
                             {
                                 if (_rowPos == 0)
                                 {
-                                    _wAMT = _fmk;
+                                    _wAMT = _onAmt;
                                     // The rate cell holds the raw factor as a double, unrounded,
                                     // and it is the same for every line.
                                     _row.Cells[RAT_CELLS].Value = _tempmulAMT;
@@ -185,13 +184,13 @@ namespace PRINOLIO
                             }
                             try
                             {
-                                _fmk = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
+                                _onAmt = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
                             }
                             catch
                             {
-                                _fmk = 0.0;
+                                _onAmt = 0.0;
                             }
-                            if (_itemId > 0 && _fmk > 0.0)
+                            if (_itemId > 0 && _onAmt > 0.0)
                             {
                                 if (_rowPos == 1)
                                 {
@@ -200,7 +199,7 @@ namespace PRINOLIO
                                 }
                                 else
                                 {
-                                    _wAMT = _fmk;
+                                    _wAMT = _onAmt;
                                     _row.Cells[RAT_CELLS].Value = _tempmulAMT;
                                     _row.Cells[AMT_CELLS].Value = Math.Round(_wAMT * _tempmulAMT, TELNOLOR_MDIParent.SMS_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
                                     // Like the two-line case, this adds the rounded text written
@@ -227,13 +226,13 @@ namespace PRINOLIO
                         }
                         try
                         {
-                            _fmk = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
+                            _onAmt = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
                         }
                         catch
                         {
-                            _fmk = 0.0;
+                            _onAmt = 0.0;
                         }
-                        if (_itemId > 0 && _fmk > 0.0)
+                        if (_itemId > 0 && _onAmt > 0.0)
                         {
                             _row.Cells[RAT_CELLS].Value = _row.Cells[AMT_CELLS].Value = _actamt.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
                         }
@@ -256,13 +255,13 @@ namespace PRINOLIO
                     }
                     try
                     {
-                        _fmk = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
+                        _onAmt = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
                     }
                     catch
                     {
-                        _fmk = 0.0;
+                        _onAmt = 0.0;
                     }
-                    if (_itemId > 0 && _fmk > 0.0)
+                    if (_itemId > 0 && _onAmt > 0.0)
                     {
                         _row.Cells[RAT_CELLS].Value = _row.Cells[AMT_CELLS].Value = "0";
                     }
@@ -286,7 +285,7 @@ namespace PRINOLIO
             double _tempmulAMT = 0.0;
 
             int _rowscnt = 0;
-            double _fmk = 0.0;
+            double _onAmt = 0.0;
 
             double _termsamt = 0.0;
 
@@ -302,13 +301,13 @@ namespace PRINOLIO
                 }
                 try
                 {
-                    _fmk = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
+                    _onAmt = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
                 }
                 catch
                 {
-                    _fmk = 0.0;
+                    _onAmt = 0.0;
                 }
-                if (_itemId > 0 && _fmk > 0.0)
+                if (_itemId > 0 && _onAmt > 0.0)
                 {
                     _termsamt += Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
                     _rowscnt++;
@@ -341,17 +340,17 @@ namespace PRINOLIO
                             }
                             try
                             {
-                                _fmk = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
+                                _onAmt = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
                             }
                             catch
                             {
-                                _fmk = 0.0;
+                                _onAmt = 0.0;
                             }
-                            if (_itemId > 0 && _fmk > 0.0)
+                            if (_itemId > 0 && _onAmt > 0.0)
                             {
                                 if (_rowPos == 0)
                                 {
-                                    _wAMT = _fmk;
+                                    _wAMT = _onAmt;
                                     _row.Cells[CELLS].Value = Math.Round(_wAMT * _tempmulAMT, TELNOLOR_MDIParent.SMS_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
                                     _tempAMTADD = Convert.ToDouble(_row.Cells[CELLS].Value.ToString());
                                     _rowPos++;
@@ -380,13 +379,13 @@ namespace PRINOLIO
                             }
                             try
                             {
-                                _fmk = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
+                                _onAmt = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
                             }
                             catch
                             {
-                                _fmk = 0.0;
+                                _onAmt = 0.0;
                             }
-                            if (_itemId > 0 && _fmk > 0.0)
+                            if (_itemId > 0 && _onAmt > 0.0)
                             {
                                 if (_rowPos == 1)
                                 {
@@ -394,7 +393,7 @@ namespace PRINOLIO
                                 }
                                 else
                                 {
-                                    _wAMT = _fmk;
+                                    _wAMT = _onAmt;
                                     _row.Cells[CELLS].Value = Math.Round(_wAMT * _tempmulAMT, TELNOLOR_MDIParent.SMS_RoudofInvoiceValue2Digit, MidpointRounding.AwayFromZero).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
                                     _amtADD += Convert.ToDouble(_row.Cells[CELLS].Value);
                                     _rowPos--;
@@ -417,13 +416,13 @@ namespace PRINOLIO
                         }
                         try
                         {
-                            _fmk = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
+                            _onAmt = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
                         }
                         catch
                         {
-                            _fmk = 0.0;
+                            _onAmt = 0.0;
                         }
-                        if (_itemId > 0 && _fmk > 0.0)
+                        if (_itemId > 0 && _onAmt > 0.0)
                         {
                             _row.Cells[CELLS].Value = _actamt.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
                         }
@@ -444,19 +443,19 @@ namespace PRINOLIO
                     }
                     try
                     {
-                        _fmk = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
+                        _onAmt = Convert.ToDouble(_row.Cells[onAMTcell].Value.ToString());
                     }
                     catch
                     {
-                        _fmk = 0.0;
+                        _onAmt = 0.0;
                     }
-                    if (_itemId > 0 && _fmk > 0.0)
+                    if (_itemId > 0 && _onAmt > 0.0)
                     {
                         _row.Cells[CELLS].Value = "0";
                     }
                 }
             }
-            double _totAMT = 0.0, _totqtyamt = 0.0, _totstax = 0.0, _totcstax = 0.0, _totktax = 0.0, _totothr = 0.0, _actinvamt = 0.0;
+            double _tottaxable = 0.0, _totigst = 0.0, _totcgst = 0.0, _totsgst = 0.0, _totcess1 = 0.0, _totcess2 = 0.0, _actinvamt = 0.0;
 
             // This runs after the distribution, so a lump amount just written into cell 25, 26 or
             // 27 is reflected in the taxable value and the totals. Only lines with an item id and
@@ -503,24 +502,24 @@ namespace PRINOLIO
 
                         // Totals are added only after the line has been fully written, so they
                         // match the cells shown.
-                        _totAMT += Convert.ToDouble(_row.Cells[28].Value);
-                        _totqtyamt += Convert.ToDouble(_row.Cells[31].Value);
-                        _totstax += Convert.ToDouble(_row.Cells[33].Value);
-                        _totcstax += Convert.ToDouble(_row.Cells[35].Value);
-                        _totktax += Convert.ToDouble(_row.Cells[37].Value);
-                        _totothr += Convert.ToDouble(_row.Cells[39].Value);
+                        _tottaxable += Convert.ToDouble(_row.Cells[28].Value);
+                        _totigst += Convert.ToDouble(_row.Cells[31].Value);
+                        _totcgst += Convert.ToDouble(_row.Cells[33].Value);
+                        _totsgst += Convert.ToDouble(_row.Cells[35].Value);
+                        _totcess1 += Convert.ToDouble(_row.Cells[37].Value);
+                        _totcess2 += Convert.ToDouble(_row.Cells[39].Value);
                         _actinvamt += Convert.ToDouble(_row.Cells[41].Value);
                     }
                 }
                 catch { }
             }
 
-            label25.Text = _totAMT.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
-            label31.Text = _totqtyamt.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
-            label27.Text = _totstax.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
-            label29.Text = _totcstax.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
-            label33.Text = _totktax.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
-            label35.Text = _totothr.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
+            label25.Text = _tottaxable.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
+            label31.Text = _totigst.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
+            label27.Text = _totcgst.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
+            label29.Text = _totsgst.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
+            label33.Text = _totcess1.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
+            label35.Text = _totcess2.ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
             label17.Text = (_actinvamt + Convert.ToDouble(ntBox10.Text) + Convert.ToDouble(ntBox12.Text)).ToString(TELNOLOR_MDIParent.SMS_StringRoundof_2Digit);
         }
     }
