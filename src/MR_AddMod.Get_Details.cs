@@ -18,14 +18,14 @@ namespace PRINOLIO
     {
         private void ntBox1_Leave(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(ntBox1.Text.ToString()))
+            if (!string.IsNullOrEmpty(ntBox1.Text))
             {
                 switch (label1.Text)
                 {
                     case TELNOLOR_MDIParent.SMS_Entry_ADD:
                         // Add mode treats the entry as taken when the lookup returns the same
                         // number back.
-                        if (ntBox1.Text == DataProvider_Reporting.Get_MR_Number_From_MR_Number_inFY(ntBox1.Text.ToString(), 1))
+                        if (ntBox1.Text == DataProvider_Reporting.Get_MR_Number_From_MR_Number_inFY(ntBox1.Text, 1))
                         {
                             MessageBox.Show("SORRY, This Entry Number (GRN/MR) already Exist, Please check & try again.", TELNOLOR_MDIParent.Message_Heading, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             // Needs a whole-number entry, since any other text makes
@@ -40,7 +40,7 @@ namespace PRINOLIO
                     default:
                         // Every mode other than add, modify included, treats the box as a search.
                         // The saved record's ID goes into label2 and drives the load.
-                        label2.Text = DataProvider_Reporting.Get_ID_From_GRN_MR_EntryNumber_inFY(ntBox1.Text.ToString(), 1);
+                        label2.Text = DataProvider_Reporting.Get_ID_From_GRN_MR_EntryNumber_inFY(ntBox1.Text, 1);
                         if (label2.Text.Length > 0)
                         {
                             Get_Details(label2.Text);
@@ -448,7 +448,7 @@ namespace PRINOLIO
             // label18 holds the code matching the chosen name, the same field Get_Details fills
             // from mr_nature.
             label18.Text =
-            DataProvider_Reporting.GET_NatureCode_FROM_NatureName(cbBox2.Text.ToString());
+            DataProvider_Reporting.GET_NatureCode_FROM_NatureName(cbBox2.Text);
         }
 
         /// <summary>

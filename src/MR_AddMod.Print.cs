@@ -98,8 +98,8 @@ namespace PRINOLIO
                     // Every parameter name must exist in the report definition. Otherwise
                     // SetParameters throws and the catch below shows the exception text.
                     ReportParameter[] reportParameter = new ReportParameter[11];
-                    reportParameter[0] = new ReportParameter("Firm_Name", TELNOLOR_MDIParent.SMS_Company_Name.Trim().ToString());
-                    reportParameter[1] = new ReportParameter("Firm_Address", TELNOLOR_MDIParent.SMS_Company_Address1.Trim().ToString());
+                    reportParameter[0] = new ReportParameter("Firm_Name", TELNOLOR_MDIParent.SMS_Company_Name.Trim());
+                    reportParameter[1] = new ReportParameter("Firm_Address", TELNOLOR_MDIParent.SMS_Company_Address1.Trim());
                     reportParameter[2] = new ReportParameter("MR_Head", head);
                     reportParameter[3] = new ReportParameter("MR_Value", value);
                     reportParameter[4] = new ReportParameter("PARTY_NAME", PARTY_NAME);

@@ -15,7 +15,7 @@ namespace PRINOLIO
         string HEADINGS = "";
         #endregion
 
-        #region Form Load & Instructors
+        #region Form Load & Constructor
         public Store_Stock_Register()
         {
             InitializeComponent();
@@ -40,7 +40,7 @@ namespace PRINOLIO
             cbBox1.AutoCompleteSource = AutoCompleteSource.ListItems;
             cbBox1.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
 
-            Load_Seatting();
+            Load_Setting();
 
             dtPicker1.Focus();
         }
@@ -51,7 +51,7 @@ namespace PRINOLIO
         /// Builds the 13 grid columns in a fixed order. btn_sub_Click adds rows by position and
         /// PrintReport reads Cells[1] to Cells[12], so a column moved here must be moved in both.
         /// </summary>
-        private void Load_Seatting()
+        private void Load_Setting()
         {
             dgView1.EditMode = DataGridViewEditMode.EditProgrammatically;
             dgView1.AllowUserToAddRows = false;
@@ -182,7 +182,7 @@ namespace PRINOLIO
                 // index at -1 and also falls back to all heads, as does a failed lookup.
                 if (cbBox1.SelectedIndex > 0)
                 {
-                    HEAD_CODE = DataProvider_Reporting.Get_IHCode_by_IHName(cbBox1.Text.ToString());
+                    HEAD_CODE = DataProvider_Reporting.Get_IHCode_by_IHName(cbBox1.Text);
                 }
                 else
                 {
@@ -604,8 +604,8 @@ namespace PRINOLIO
                         // These names must match the parameters declared in each of the three
                         // .rdlc layouts, or SetParameters fails.
                         ReportParameter[] parameters = new ReportParameter[3];
-                        parameters[0] = new ReportParameter("COMPANY", TELNOLOR_MDIParent.SMS_Company_Name.Trim().ToString());
-                        parameters[1] = new ReportParameter("ADDRESS", TELNOLOR_MDIParent.SMS_Company_Address1.Trim().ToString());
+                        parameters[0] = new ReportParameter("COMPANY", TELNOLOR_MDIParent.SMS_Company_Name.Trim());
+                        parameters[1] = new ReportParameter("ADDRESS", TELNOLOR_MDIParent.SMS_Company_Address1.Trim());
                         parameters[2] = new ReportParameter("HEADINGS", HEADINGS);
                         reportViewer1.LocalReport.SetParameters(parameters);
 
