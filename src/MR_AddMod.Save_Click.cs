@@ -31,7 +31,8 @@ namespace PRINOLIO
                 try
                 {
                     // Only rows with a positive item code (cell 5), quantity and line total (cell
-                    // 41) are numbered and totalled. Skipped rows use no serial, so the numbers stay unbroken from 1.
+                    // 41) are numbered and totalled. Skipped rows use no serial, so the numbers
+                    // stay unbroken from 1.
                     if (Convert.ToInt32(row.Cells[5].Value.ToString()) > 0 && tempdblQuantity > 0 && tempdblNetValue > 0)
                     {
                         row.Cells[0].Value = (sno++).ToString();
